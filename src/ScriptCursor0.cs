@@ -1,0 +1,17 @@
+using UnityEngine;
+
+/// <summary>
+/// Empty behaviour; it does nothing each frame.
+/// </summary>
+public class ScriptCursor0 : MonoBehaviour {
+
+	// Use this for initialization
+	void Start () {
+	
+	}
+	
+	// Update is called once per frame
+	void Update () {
+	
+	}
+}
