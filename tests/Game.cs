@@ -24,7 +24,7 @@ static class Game {
 		Player player = Start(records);
 		player.Wait(0.2f);
 		player.Click(button);
-		player.Wait(1);
+		player.Wait(1.1f);
 		return player;
 	}
 
