@@ -196,6 +196,7 @@ public class GameControl : MonoBehaviour {
                     fishing.SetActiveRecursively(true);
                     anim_fishing.Play("laYu");
                     fishingTime = Time.time;
+                    inRedAreaTimes = 0;
                     // The fish is picked first; this sets withcFished and fishLevel, which
                     // FishingControl uses.
                     InitFishing(WitchLevelFish());
@@ -440,7 +441,6 @@ public class GameControl : MonoBehaviour {
                     bait--;
                     GameValue.isHangFish = true;
                     sound[17].Play();
-                    inRedAreaTimes = 0;
                     state = 5;
                 }
                 break;
