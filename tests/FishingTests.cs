@@ -130,4 +130,28 @@ public class FishingTests {
 		AssertLost(player);
 		Assert.False(Game.Visible("Bait3"));
 	}
+
+	[Fact]
+	public void AfterACatchTheFishJumpsEveryEightSeconds () {
+		Player player = Game.Open("Begin");
+		Vector3 start = Game.Find("FishJump").transform.position;
+		player.Wait(9);
+		Assert.False(Game.Sprite("FishJump").isPlaying());
+		Hook(player);
+		Reel(player, () => Bound(7) - 0.03f, 12);
+		Assert.True(player.WaitFor(() => Game.Sprite("FishJump").isPlaying(), 0.1f));
+		float began = Time.time;
+		Assert.True(Game.Visible("FishJump") && Game.Visible("FishJumpWorter"));
+		Assert.True(Game.Sprite("FishJumpWorter").isPlaying());
+		player.Wait(1);
+		float top = Game.Find("FishJump").transform.position.y;
+		Assert.InRange(top - start.y, 0.55f, 0.65f);
+		player.Wait(0.8f);
+		Assert.InRange(Game.Find("FishJump").transform.position.y, start.y, top - 0.4f);
+		Assert.True(player.WaitFor(() => !Game.Visible("FishJump"), 0.3f));
+		Assert.False(Game.Visible("FishJumpWorter"));
+		Assert.Equal(start, Game.Find("FishJump").transform.position);
+		Assert.True(player.WaitFor(() => Game.Sprite("FishJump").isPlaying(), 7));
+		Assert.InRange(Time.time - began, 7.9f, 8.1f);
+	}
 }

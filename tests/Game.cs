@@ -7,10 +7,12 @@ using Xunit;
 
 static class Game {
 	/// <summary>
-	/// Loads level 0 with the given records (key, value pairs) in PlayerPrefs and nothing else.
+	/// Loads level 0 with the given records (key, value pairs) in PlayerPrefs and nothing else;
+	/// the round is cleared as a new run of the game has it.
 	/// </summary>
 	public static Player Start (params object[] records) {
 		File.Delete(PlayerPrefs.file);
+		GameValue.InitValue();
 		for(int i = 0; i < records.Length; i += 2){
 			PlayerPrefs.SetInt((string)records[i], (int)records[i + 1]);
 		}
