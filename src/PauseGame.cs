@@ -69,6 +69,7 @@ public class PauseGame : MonoBehaviour {
 				// scene loads.
 				Time.timeScale=1;
 				
+				GameValue.InitValue();
 				Application.LoadLevel("scenc1_welcome");
 			}else if(GameValue.IsUpBtn(returnGame) == BtnState.BTN_UPING){
 				returnGame.transform.localScale=new Vector3(2.0f,2.0f,1.0f);

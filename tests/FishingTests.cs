@@ -78,6 +78,12 @@ public class FishingTests {
 		player.Click("GameControl");
 		player.Frame();
 		Assert.Equal("pao", Game.Sprite("XiaoMao").clipName);
+
+		player.Click("PauseGame");
+		player.Click("ReturnGame");
+		Assert.Equal(1, Application.loadedLevel);
+		Assert.False(GameValue.isHangFish);
+		Assert.Equal(new[] {12, 0}, new[] {GameValue.Fish[0, 0], GameValue.Fish[0, 1]});
 	}
 
 	static void AssertLost (Player player) {
