@@ -119,16 +119,15 @@ public class FishPictureDetail : MonoBehaviour {
             SetAnimFrame(aim_timesS, GameValue.fishNumberSize[witchFish, 0] / 10);
             SetAnimFrame(aim_timesG, GameValue.fishNumberSize[witchFish, 0] % 10);
 
-            // Length shows this catch, while the score below is computed from the size stored in
-            // fishNumberSize.
+            // Length and score show this catch, not the size stored in fishNumberSize.
             SetAnimFrame(aim_lengthB, GameValue.FishedSize / 100);
             SetAnimFrame(aim_lengthS, (GameValue.FishedSize % 100) / 10);
             SetAnimFrame(aim_lengthG, GameValue.FishedSize % 10);
 
-            SetAnimFrame(aim_scoreQ, GameValue.CoundScore(GameValue.fishNumberSize[witchFish, 1], witchFish) / 1000);
-            SetAnimFrame(aim_scoreB, (GameValue.CoundScore(GameValue.fishNumberSize[witchFish, 1], witchFish) % 1000) / 100);
-            SetAnimFrame(aim_scoreS, (GameValue.CoundScore(GameValue.fishNumberSize[witchFish, 1], witchFish) % 100) / 10);
-            SetAnimFrame(aim_scoreG, GameValue.CoundScore(GameValue.fishNumberSize[witchFish, 1], witchFish) % 10);
+            SetAnimFrame(aim_scoreQ, GameValue.CoundScore(GameValue.FishedSize, witchFish) / 1000);
+            SetAnimFrame(aim_scoreB, (GameValue.CoundScore(GameValue.FishedSize, witchFish) % 1000) / 100);
+            SetAnimFrame(aim_scoreS, (GameValue.CoundScore(GameValue.FishedSize, witchFish) % 100) / 10);
+            SetAnimFrame(aim_scoreG, GameValue.CoundScore(GameValue.FishedSize, witchFish) % 10);
 
            
             

@@ -393,6 +393,7 @@ public class GameControl : MonoBehaviour {
                         sound[18].Play();
                         moveDis = 0;
                         fishPower.transform.position = fishPowerlocation;
+                        fishPower.transform.localScale = new Vector3(1, 1, 1);
                         buoy.transform.position = buoyLocation;
                         state = 6;
                         bait--;
@@ -434,6 +435,7 @@ public class GameControl : MonoBehaviour {
                     GameValue.SaveFish(GameValue.withcFished, GameValue.FishedSize);
                     moveDis = 0;
                     fishPower.transform.position = fishPowerlocation;
+                    fishPower.transform.localScale = new Vector3(1, 1, 1);
                     buoy.transform.position = buoyLocation;
                     // Called before bait--, so 3, 2 and 1 baits left fill Fish rows 0, 1 and 2.
                     HangFish(bait, GameValue.withcFished, GameValue.FishedSize);
@@ -451,6 +453,7 @@ public class GameControl : MonoBehaviour {
                 sound[18].Play();
                 moveDis = 0;
                 fishPower.transform.position = fishPowerlocation;
+                fishPower.transform.localScale = new Vector3(1, 1, 1);
                 buoy.transform.position = buoyLocation;
                 state = 6;
                 bait--;

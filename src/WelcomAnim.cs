@@ -42,7 +42,7 @@ public class WelcomAnim : MonoBehaviour {
 			return;
 		}
 		// Only the object named WelcomeView looks up its parts. On any other object these fields
-		// stay null.
+		// stay null and WenZiAnim does nothing.
 		if(gameObject.name.Equals("WelcomeView")){
 			mi = GameObject.Find("ZiMi");
 			lu = GameObject.Find("ZiLu");
@@ -62,7 +62,7 @@ public class WelcomAnim : MonoBehaviour {
 	}
 	
 	void WenZiAnim(){
-		if(gameObject==null){
+		if(gameObject==null || mi==null){
 			return;
 		}
 		

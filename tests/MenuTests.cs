@@ -28,6 +28,8 @@ public class MenuTests {
 		Assert.InRange(x, -0.947f - 0.08f, -0.947f);
 		player.Wait(1);
 		Assert.Equal(x, Game.Find("Heng").transform.position.x);
+		new GameObject("Other").AddComponent<WelcomAnim>();
+		player.Wait(0.1f);
 		player.Key(KeyCode.Escape);
 		Assert.True(player.HasQuit);
 	}
