@@ -80,7 +80,7 @@ public class GameValue {
 	/// Keys listed here are ignored as "confirm" input. The keyboard paths below fire only when a
 	/// key is pressed that is not in this list.
 	/// </summary>
-	public static KeyCode[] dff=new KeyCode[]{ KeyCode.Backspace,KeyCode.Delete,KeyCode.Tab,KeyCode.Clear,KeyCode.Return,KeyCode.Pause,KeyCode.Escape,KeyCode.Space,KeyCode.Keypad0,
+	public static KeyCode[] nonOkKeys=new KeyCode[]{ KeyCode.Backspace,KeyCode.Delete,KeyCode.Tab,KeyCode.Clear,KeyCode.Return,KeyCode.Pause,KeyCode.Escape,KeyCode.Space,KeyCode.Keypad0,
 		KeyCode.Keypad1,KeyCode.Keypad2,KeyCode.Keypad3,KeyCode.Keypad4,KeyCode.Keypad5,KeyCode.Keypad6,KeyCode.Keypad7,KeyCode.Keypad8,KeyCode.Keypad9,
 		KeyCode.KeypadPeriod,KeyCode.KeypadDivide,KeyCode.KeypadMultiply,KeyCode.KeypadMinus,KeyCode.KeypadPlus,KeyCode.KeypadEnter,KeyCode.KeypadEquals,KeyCode.UpArrow,
 		KeyCode.DownArrow,KeyCode.RightArrow,KeyCode.LeftArrow,KeyCode.Insert,KeyCode.Home,KeyCode.End,KeyCode.PageUp,KeyCode.PageDown,KeyCode.F1,
@@ -111,10 +111,9 @@ KeyCode.Joystick3Button6,KeyCode.Joystick3Button7,KeyCode.Joystick3Button8,KeyCo
 KeyCode.Joystick3Button11,KeyCode.Joystick3Button12,KeyCode.Joystick3Button13,KeyCode.Joystick3Button14,KeyCode.Joystick3Button15,
 KeyCode.Joystick3Button16,KeyCode.Joystick3Button17,KeyCode.Joystick3Button18,KeyCode.Joystick3Button19};
 	/// <summary>
-	/// Must equal dff.Length. The loops index dff up to this bound, so a larger value throws and a
-	/// smaller one leaves the tail keys unchecked.
+	/// The loops below check nonOkKeys up to this bound, so every listed key is checked.
 	/// </summary>
-	public static int dddfffflength=218;
+	public static int nonOkKeysLength=nonOkKeys.Length;
 	/// <summary>
 	/// Writes every species' count and record under fixed keys. These key strings must stay
 	/// identical to those in SaveFish and GetData or saved data stops loading.
@@ -381,14 +380,14 @@ KeyCode.Joystick3Button16,KeyCode.Joystick3Button17,KeyCode.Joystick3Button18,Ke
     	int count;
     	// When a listed key is pressed, the loop breaks early and count stays below the limit,
     	// which blocks the keyboard path.
-    	for(count =0;count<dddfffflength;count++)
+    	for(count =0;count<nonOkKeysLength;count++)
     	{
-    		if(Input.GetKeyDown(dff[count]))
+    		if(Input.GetKeyDown(nonOkKeys[count]))
     			break;
     	}
     	// Both checks are needed: count at the limit alone is also true on frames with no key
     	// input.
-    	if((count==dddfffflength)&&(Input.anyKeyDown))
+    	if((count==nonOkKeysLength)&&(Input.anyKeyDown))
     	{
     		// The screen point is the cursor object's position shifted by (-0.08, 0.18) in world
     		// units, with depth taken from the unshifted position. A scene object named "spCursor"
@@ -512,12 +511,12 @@ KeyCode.Joystick3Button16,KeyCode.Joystick3Button17,KeyCode.Joystick3Button18,Ke
 
     	//是否存在键盘输入
     	int count;
-    	for(count =0;count<dddfffflength;count++)
+    	for(count =0;count<nonOkKeysLength;count++)
     	{
-    		if(Input.GetKeyDown(dff[count]))
+    		if(Input.GetKeyDown(nonOkKeys[count]))
     			break;
     	}
-    	if((count==dddfffflength)&&(Input.anyKeyDown))
+    	if((count==nonOkKeysLength)&&(Input.anyKeyDown))
     	{
     		Vector3 v  = new Vector3(Camera.main.WorldToScreenPoint(GameObject.Find("spCursor").transform.position+new Vector3(-0.08f,0.18f,0f)).x,Camera.main.WorldToScreenPoint(GameObject.Find("spCursor").transform.position+new Vector3(-0.08f,0.18f,0f)).y,Camera.main.WorldToScreenPoint(GameObject.Find("spCursor").transform.position).z);
     		Ray ray=Camera.main.ScreenPointToRay(v);
@@ -539,7 +538,7 @@ KeyCode.Joystick3Button16,KeyCode.Joystick3Button17,KeyCode.Joystick3Button18,Ke
 
 	
 	/// <summary>
-	/// True on any frame where a key outside dff is pressed, whatever the cursor points at.
+	/// True on any frame where a key outside nonOkKeys is pressed, whatever the cursor points at.
 	/// </summary>
 	public static bool IsDownOK_AnJian()
 	{
@@ -547,12 +546,12 @@ KeyCode.Joystick3Button16,KeyCode.Joystick3Button17,KeyCode.Joystick3Button18,Ke
     	//是否存在键盘输入
 
     	int count;
-    	for(count =0;count<dddfffflength;count++)
+    	for(count =0;count<nonOkKeysLength;count++)
     	{
-    		if(Input.GetKeyDown(dff[count]))
+    		if(Input.GetKeyDown(nonOkKeys[count]))
     			break;
     	}
-    	if((count==dddfffflength)&&(Input.anyKeyDown))
+    	if((count==nonOkKeysLength)&&(Input.anyKeyDown))
     	{
     		return true;
     	}
