@@ -1,7 +1,7 @@
 using UnityEngine;
 
 /// <summary>
-/// Quit button: enlarges while pressed and quits when IsUpBtn returns 2; a return of 1 only
+/// Quit button: enlarges while pressed and quits when IsUpBtn returns BTN_CLICK; BTN_UPING only
 /// restores the size.
 /// </summary>
 public class Exit : MonoBehaviour {
@@ -13,11 +13,11 @@ public class Exit : MonoBehaviour {
 		}
 		// IsUpBtn is called twice per frame, so both checks rely on it giving the same answer
 		// within a frame.
-		if(GameValue.IsUpBtn(this.gameObject)==2){
+		if(GameValue.IsUpBtn(this.gameObject)==BtnState.BTN_CLICK){
 			this.gameObject.transform.localScale = new Vector3(1f,1f,1f);
 			Application.Quit();
 		}
-		else if(GameValue.IsUpBtn(this.gameObject)==1){
+		else if(GameValue.IsUpBtn(this.gameObject)==BtnState.BTN_UPING){
 			this.gameObject.transform.localScale = new Vector3(1f,1f,1f);
 		}
 	}

@@ -114,7 +114,7 @@ public class FishPicture : MonoBehaviour {
 			}
 		}
 		
-		if(GameValue.IsUpBtn_TouchAndMouse(obj)==2){
+		if(GameValue.IsUpBtn_TouchAndMouse(obj)==BtnState.BTN_CLICK){
 			if(GameValue.fishNumberSize[m,0]!=0){
 				CloseSoundPlay();
 				sound[m+1].Play();
@@ -126,7 +126,7 @@ public class FishPicture : MonoBehaviour {
 			}else{
 				sound[0].Play();
 			}
-		}else if(GameValue.IsUpBtn_AnJian(obj)==2&&ScriptCursor3.detailShow==0){
+		}else if(GameValue.IsUpBtn_AnJian(obj)==BtnState.BTN_CLICK&&ScriptCursor3.detailShow==0){
 			if(GameValue.fishNumberSize[m,0]!=0){
 				CloseSoundPlay();
 				sound[m+1].Play();
@@ -138,7 +138,7 @@ public class FishPicture : MonoBehaviour {
 			}else{
 				sound[0].Play();
 			}
-		}else if(GameValue.IsUpBtn(obj)==1){
+		}else if(GameValue.IsUpBtn(obj)==BtnState.BTN_UPING){
 			obj.transform.localScale=new Vector3(1,1,1);
 		}
 	

@@ -68,7 +68,7 @@ public class GameControl : MonoBehaviour {
 
         // Releasing while still waiting for a bite pulls the rod early and loses the bait.
         // laGanEarly lets state 6 run its setup even though the reeling panel was never shown.
-        if ((state == 2) && GameValue.IsUpBtn(gameObject) == 2)
+        if ((state == 2) && GameValue.IsUpBtn(gameObject) == BtnState.BTN_CLICK)
         {
             laGanEarly = true;
             bait--;
@@ -118,7 +118,7 @@ public class GameControl : MonoBehaviour {
                     
                     
                 }
-                if (GameValue.IsUpBtn(gameObject) == 2)
+                if (GameValue.IsUpBtn(gameObject) == BtnState.BTN_CLICK)
                 {
                     state++;
                     
@@ -232,7 +232,7 @@ public class GameControl : MonoBehaviour {
 
                 // The next cast waits for the spoken result (soundOver) as well as a remaining
                 // bait.
-                if (fishPictureDetail.active && GameValue.IsUpBtn(gameObject) == 2 && bait > 0 && FishPictureDetail.soundOver)
+                if (fishPictureDetail.active && GameValue.IsUpBtn(gameObject) == BtnState.BTN_CLICK && bait > 0 && FishPictureDetail.soundOver)
                 {
                     FishPictureDetail.soundOver = false;
                     xiaoMao.SetActiveRecursively(true);
@@ -258,7 +258,7 @@ public class GameControl : MonoBehaviour {
                     sound[0].Play() ;
                     sound[14].Stop();
                 }
-                if (!anim_fishSuccessFail.isPlaying() && GameValue.IsUpBtn(gameObject) == 2 && !sound[18].isPlaying && bait > 0)
+                if (!anim_fishSuccessFail.isPlaying() && GameValue.IsUpBtn(gameObject) == BtnState.BTN_CLICK && !sound[18].isPlaying && bait > 0)
                 {
                     xiaoMao.SetActiveRecursively(true);
                     state = 0;

@@ -351,12 +351,12 @@ KeyCode.Joystick3Button16,KeyCode.Joystick3Button17,KeyCode.Joystick3Button18,Ke
 					{  
 						
 						
-						return 2;       
+						return BtnState.BTN_CLICK;       
 					}   
 				}
-				// Returns 1 when input was released this frame but the release missed the button.
-				// Returns 2 on a hit and 0 when there was no release at all.
-				return 1;
+				// Returns BTN_UPING when input was released this frame but the release missed the
+				// button, BTN_CLICK on a hit and 0 when there was no release at all.
+				return BtnState.BTN_UPING;
 			}
 			
 			
@@ -371,10 +371,10 @@ KeyCode.Joystick3Button16,KeyCode.Joystick3Button17,KeyCode.Joystick3Button18,Ke
 				{   
 					if(hit.collider.name==obj.name )    
 					{
-						 return 2;      
+						 return BtnState.BTN_CLICK;      
 					}   
 				}
-				return 1;
+				return BtnState.BTN_UPING;
     	}
     	//是否存在键盘输入
     	int count;
@@ -400,10 +400,10 @@ KeyCode.Joystick3Button16,KeyCode.Joystick3Button17,KeyCode.Joystick3Button18,Ke
 				{   
 					if(hit.collider.name==obj.name )    
 					{
-						 return 2;      
+						 return BtnState.BTN_CLICK;      
 					}   
 				}
-				return 1;
+				return BtnState.BTN_UPING;
     	}
 		
 		
@@ -476,10 +476,10 @@ KeyCode.Joystick3Button16,KeyCode.Joystick3Button17,KeyCode.Joystick3Button18,Ke
 					{  
 						
 						
-						return 2;       
+						return BtnState.BTN_CLICK;       
 					}   
 				}
-				return 1;
+				return BtnState.BTN_UPING;
 			}
 			
 		}
@@ -493,10 +493,10 @@ KeyCode.Joystick3Button16,KeyCode.Joystick3Button17,KeyCode.Joystick3Button18,Ke
 				{   
 					if(hit.collider.name==obj.name )    
 					{
-						 return 2;      
+						 return BtnState.BTN_CLICK;      
 					}   
 				}
-				return 1;
+				return BtnState.BTN_UPING;
     	}
     	return 0;
 
@@ -504,7 +504,7 @@ KeyCode.Joystick3Button16,KeyCode.Joystick3Button17,KeyCode.Joystick3Button18,Ke
 
 	/// <summary>
 	/// Keyboard-only counterpart of IsUpBtn. It uses the same unlisted-key rule, cursor offset and
-	/// return codes 0/1/2.
+	/// return codes 0, BTN_UPING and BTN_CLICK.
 	/// </summary>
 	public static int IsUpBtn_AnJian(GameObject obj)
 	{
@@ -526,10 +526,10 @@ KeyCode.Joystick3Button16,KeyCode.Joystick3Button17,KeyCode.Joystick3Button18,Ke
 				{   
 					if(hit.collider.name==obj.name )    
 					{
-						 return 2;      
+						 return BtnState.BTN_CLICK;      
 					}   
 				}
-				return 1;
+				return BtnState.BTN_UPING;
     	}
 		
 		

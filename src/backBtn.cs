@@ -10,19 +10,19 @@ public class backBtn : MonoBehaviour {
 	
 	// Update is called once per frame
 	void Update () {
-        // Pressing enlarges the button and plays its click. An IsUpBtn result of 2 loads level 1,
-        // while 1 only restores the scale.
+        // Pressing enlarges the button and plays its click. BTN_CLICK from IsUpBtn loads level 1,
+        // while BTN_UPING only restores the scale.
         if (GameValue.IsDownBtn(gameObject))
         {
             gameObject.transform.localScale = new Vector3(1.2f, 1.2f, 1f);
             sound.Play();
         }
-        if (GameValue.IsUpBtn(gameObject) == 2)
+        if (GameValue.IsUpBtn(gameObject) == BtnState.BTN_CLICK)
         {
             gameObject.transform.localScale = new Vector3(1f, 1f, 1f);
             Application.LoadLevel(1);
         }
-        else if (GameValue.IsUpBtn(gameObject) == 1)
+        else if (GameValue.IsUpBtn(gameObject) == BtnState.BTN_UPING)
         {
             gameObject.transform.localScale = new Vector3(1f, 1f, 1f);
         }
