@@ -158,8 +158,7 @@ public class GameControl : MonoBehaviour {
                 // bite.
                 if (DeleTime1() && lastime > Time.time + 4 )
                 {
-                    int temp = ran.Next(10) + 1 ;
-                    sound[ temp ].Play();
+                    sound[ran.Next(10) + 1].Play();
                 }
                 
                 break;
@@ -416,7 +415,7 @@ public class GameControl : MonoBehaviour {
                     fishingTime = GameValue.FishingLevel[level,10] + (Time.time - fishingTime - GameValue.FishingLevel[level, 10] ) * 2.5f + 0.2f * inRedAreaTimes * GameValue.FishingLevel[level, 10];
                     // Rate 5 / 11 ≈ 0.45, plus a jitter of -0.15 to +0.14. A fastest catch with no
                     // hits gives about 1.
-                    float zuiZhongRate = (float)GameValue.FishingLevel[level, 10] / (float)fishingTime + (float)((float)(ran.Next(30) - 15) / 100);
+                    float zuiZhongRate = GameValue.FishingLevel[level, 10] / fishingTime + (float)(ran.Next(30) - 15) / 100;
                     Debug.Log(zuiZhongRate + " " + fishingTime);
                     // Size is rate times fishMsg column 3, then clamped between column 0 and
                     // column 3.

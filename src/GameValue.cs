@@ -66,14 +66,11 @@ public class GameValue {
 	 //id---最小体长---分数
 	public static int CoundScore(int bodyLenght,int id)
 	{
-		int score = 0;
 		// Linear in length: base × ((len − col0) / (col3 − col0) + 0.5). For id 0 (base 450, col0
 		// 30, col3 90), length 30 gives 225, 60 gives 450 and 90 gives 675. Lengths past col3 keep
 		// rising. Lengths below col0 − half the range give a negative factor. The int cast
 		// truncates toward zero.
-		score = (int)(fishBaseScore[id]*(((float)(bodyLenght-fishMsg[id,0])/(float)(fishMsg[id,3]-fishMsg[id,0]))+0.5f));
-		 
-		return score;  //等比例
+		return (int)(fishBaseScore[id]*(((float)(bodyLenght-fishMsg[id,0])/(fishMsg[id,3]-fishMsg[id,0]))+0.5f));  //等比例
 	}
 	 
 	/// <summary>
